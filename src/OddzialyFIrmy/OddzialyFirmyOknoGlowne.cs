@@ -301,6 +301,8 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
             DV.RowFilter = "widocznosc = '1'";
             dgvOddzialy.DataSource = DV;
             dgvOddzialy.AutoGenerateColumns = true;
+            // Firebird podaje nazwy kolumn wielkimi literami, a Mono szuka kolumn siatki z rozróżnieniem wielkości liter.
+            foreach (DataGridViewColumn kolumna in dgvOddzialy.Columns) kolumna.Name = kolumna.Name.ToLower();
 
             // The id and visibility columns stay in the DataTable for saving and filtering; only
             // their grid columns are removed. This needs AutoGenerateColumns to have created them
