@@ -99,7 +99,7 @@ namespace FastReport
                 tekst.ReadOnly = true;
                 tekst.ScrollBars = ScrollBars.Both;
                 tekst.Dock = DockStyle.Fill;
-                tekst.Text = string.Join(Environment.NewLine, przygotowany.Descendants("Band").Select(b => string.Join("  ", b.Elements("Text").Select(t => t.Value))));
+                tekst.Text = string.Join(Environment.NewLine, przygotowany.Descendants("Text").Select(t => t.Value));
                 podglad.Text = "Podgląd wydruku";
                 podglad.Size = new System.Drawing.Size(800, 600);
                 podglad.Controls.Add(tekst);
