@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Przygotowanie maszyny (Debian, root): pakiety, serwer Firebird z hasłem SYSDBA masterkey,
-# baza z db/ (gdy jej nie ma) i config.ini, który czyta Connection.getConnectionString.
+# baza z db/ (gdy jej nie ma) i config.ini (baza, użytkownik, hasło), który czyta Connection.getConnectionString.
 # Użycie: ./setup.sh [plik bazy]; config.ini trafia do ${XDG_CONFIG_HOME:-~/.config}/Sokaris/Kierowcy/.
 set -e
 cd "$(dirname "$0")"
@@ -32,3 +32,4 @@ if [ ! -f "$KONFIG/config.ini" ]; then
   mkdir -p "$KONFIG"
   printf '[DB]\nPath=%s\n' "$BAZA" > "$KONFIG/config.ini"
 fi
+grep -q '^User=' "$KONFIG/config.ini" || printf 'User=sysdba\nPassword=masterkey\n' >> "$KONFIG/config.ini"

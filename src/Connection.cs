@@ -18,10 +18,13 @@ namespace ProgramKierowcyTirFB
             {
                 ObslugaINI inicjalizacja = new ObslugaINI(coś);
                 string łańcuch = inicjalizacja.IniReadValue("DB", "Path");
+                // Użytkownik i hasło bazy też z config.ini, nie z kodu programu.
+                string użytkownik = inicjalizacja.IniReadValue("DB", "User");
+                string hasło = inicjalizacja.IniReadValue("DB", "Password");
 
                 // The database path is appended unquoted, so a path containing a semicolon would
                 // split the connection string.
-                string connectionString = "server=localhost; user=sysdba; Password=masterkey; Database=" + łańcuch;
+                string connectionString = "server=localhost; user=" + użytkownik + "; Password=" + hasło + "; Database=" + łańcuch;
 
                 return connectionString; 
             }

@@ -462,6 +462,8 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
                 this.FbDataAdapterOBJ.DeleteCommand.Transaction = this.FbTransactionObj;
                 this.FbDataAdapterOBJ.UpdateCommand.Transaction = this.FbTransactionObj;
 
+                // Wiersze zostają zmienione aż do Commit, żeby po wycofaniu transakcji kolejne Ok wysłało je znowu.
+                this.FbDataAdapterOBJ.AcceptChangesDuringUpdate = false;
                 // Branches go first, then addresses, so an inserted address never precedes the
                 // branch row it refers to within the transaction.
                 this.FbDataAdapterOBJ.Update(this.DataSetOBJ.Tables["Oddzialyfirmy"]);
@@ -474,21 +476,26 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
                 this.FbDataAdapterOBJ_2.DeleteCommand.Transaction = this.FbTransactionObj;
                 this.FbDataAdapterOBJ_2.UpdateCommand.Transaction = this.FbTransactionObj;
 
+                this.FbDataAdapterOBJ_2.AcceptChangesDuringUpdate = false;
                 this.FbDataAdapterOBJ_2.Update(this.DataSetOBJ.Tables["Adres"]);
 
                 #endregion
 
                 this.FbTransactionObj.Commit();
-                
+                FbConnectionOBJ.Close();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                this.FbTransactionObj.Rollback();
+                // Gdy połączenie się nie otworzyło, nie ma transakcji do wycofania.
+                this.FbTransactionObj?.Rollback();
+                this.FbTransactionObj = null;
                 FbConnectionOBJ.Close();
+                // Okno zostaje otwarte: zmiany nie są zapisane.
+                return;
             }
 
-            // Runs on both success and failure, so the caller always gets OK.
+            // Reached only after a successful save, so OK means the changes are in the database.
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

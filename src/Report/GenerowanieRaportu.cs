@@ -81,14 +81,13 @@ namespace ProgramKierowcyTirFB.Report
             //tłumaczenia dwóch języków
             if (idJezykow[1] != 0)
             {
-                // The where clause on A and B turns both left joins into inner joins, so base
-                // texts missing in either language drop out and shift the row positions used
-                // later.
+                // The languages are chosen in the join conditions, so every base text keeps its
+                // row (a missing translation gives NULL) and the row positions used later hold.
                 fbdaJezyki = daConstr.DataAdapterObjConstructSelectOnly(
                             @"select tb.nazwazmiennej ,A.tekst as jezyk1, B.tekst as jezyk2 from tekstbazowy tb 
-                            left join tlumaczenia A on A.idtekstbazowy = tb.idtekst 
-                            left join tlumaczenia B on B.idtekstbazowy = tb.idtekst 
-                            where A.idjezyk = @idjezyk1 and B.idjezyk = @idjezyk2 order by tb.idtekst", fbConnection);
+                            left join tlumaczenia A on A.idtekstbazowy = tb.idtekst and A.idjezyk = @idjezyk1 
+                            left join tlumaczenia B on B.idtekstbazowy = tb.idtekst and B.idjezyk = @idjezyk2 
+                            order by tb.idtekst", fbConnection);
                 // Example: ids {1, 2} return columns jezyk1 and jezyk2 per base text, ordered by
                 // idtekst.
                 fbdaJezyki.SelectCommand.Parameters.Add("@idjezyk1", idJezykow[0]);
@@ -99,8 +98,8 @@ namespace ProgramKierowcyTirFB.Report
             {
                 fbdaJezyki = daConstr.DataAdapterObjConstructSelectOnly(
                     @"select tb.nazwazmiennej ,A.tekst as jezyk1 from tekstbazowy tb 
-                    left join tlumaczenia A on A.idtekstbazowy = tb.idtekst 
-                    where A.idjezyk = @idjezyk1 order by tb.idtekst", fbConnection);
+                    left join tlumaczenia A on A.idtekstbazowy = tb.idtekst and A.idjezyk = @idjezyk1 
+                    order by tb.idtekst", fbConnection);
                 fbdaJezyki.SelectCommand.Parameters.Add("@idjezyk1", idJezykow[0]);
                 fbdaJezyki.Fill(ds, "jezyki");
             }

@@ -260,12 +260,12 @@ namespace ProgramKierowcyTirFB.Report
       try
       {
         // On an empty table MAX returns NULL, and the cast to int throws. The catch then gives 1
-        // as the first number. Any other failure also yields 1.
+        // as the first number. Any other failure is passed on, so no number is repeated.
         numerZaswiadczenia = (int)command.ExecuteScalar();
         numerZaswiadczenia = numerZaswiadczenia + 1;
         fbConnection.Close();
       }
-      catch (Exception)
+      catch (InvalidCastException)
       {
         numerZaswiadczenia = 1;
         fbConnection.Close();
@@ -395,17 +395,21 @@ namespace ProgramKierowcyTirFB.Report
       {
         fbDa.Update(ds, "wydanezaswiadczenia");
 
-        // The commit must come before the return. On failure the rollback leaves no row, and 0
-        // signals failure to the caller.
+        // The commit must come before the return. On failure the rollback leaves no row, a message
+        // tells the user, and 0 signals failure to the caller.
         Transaction.Commit();
+
+        fbConnection.Close();
 
         return id;
       }
-      catch (Exception)
+      catch (Exception ex)
       {
         Transaction.Rollback();
 
         fbConnection.Close();
+
+        MessageBox.Show("Zaświadczenie nie zostało zapisane.\n" + ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
         return 0;
       }
@@ -470,7 +474,7 @@ namespace ProgramKierowcyTirFB.Report
                                 dtpKoniecNiedyspozycjiTime.Value.Second);
 
         // The inner catch is meant for int.Parse on a typed number. Any other failure in the
-        // insert call also lands here and shows the same integer message.
+        // insert call also lands here and shows its own message.
         try
         {
           if (cbWpiszNumer.Checked == false)
@@ -508,9 +512,9 @@ namespace ProgramKierowcyTirFB.Report
 
           return id;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-          MessageBox.Show("Numer zaświadczenia musi być liczbą całkowitą !", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+          MessageBox.Show(ex is FormatException || ex is OverflowException ? "Numer zaświadczenia musi być liczbą całkowitą !" : ex.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
           return 0;
         }
       }
@@ -598,8 +602,8 @@ namespace ProgramKierowcyTirFB.Report
 
 
     /// <summary>
-    /// Returns {first, second} language ids. If the second language was never chosen, CMJezyk2 is
-    /// null and the NullReferenceException gives {first, 0}. If the first is unset too, the last
+    /// Returns {first, second} language ids. If the second language was never chosen, or the first
+    /// box was entered since, CMJezyk2 is null and the NullReferenceException gives {first, 0}. If the first is unset too, the last
     /// stored first id is used, which starts as 0.
     /// </summary>
     private Int32[] CheckLanguage()
@@ -648,6 +652,9 @@ namespace ProgramKierowcyTirFB.Report
     private void cmbJPierwszy_Enter(object sender, EventArgs e)
     {
       if (cmbJDrugi.DataSource != null) cmbJDrugi.DataSource = null;
+
+      // Bez tego CheckLanguage brałby dawny drugi język, którego pole już nie pokazuje.
+      CMJezyk2 = null;
 
       cmbJDrugi.Text = "Wybierz język ...";
 

@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ProgramKierowcyTirFB.OddzialyFIrmy;
+using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 
 namespace ProgramKierowcyTirFB.Tests
@@ -120,6 +122,37 @@ namespace ProgramKierowcyTirFB.Tests
             Okna.Kliknij(okno, "btnOk");
 
             Assert.Equal((short)0, Baza.Wartosc("select widocznosc from oddzialyfirmy where oddzialid = 1"));
+        }
+
+        [Fact]
+        public void Nieudane_Ok_pokazuje_blad_i_zostawia_okno_a_kolejne_Ok_zapisuje_wszystkie_zmiany()
+        {
+            Baza.Wyczysc();
+            Baza.Oddzial(1, "Trans");
+            Baza.Adres(10, null, 1, "Gdańsk");
+            Otworz();
+            DataSet dane = Okna.Pole<DataSet>(okno, "DataSetOBJ");
+            FbConnection polaczenie = Okna.Pole<FbConnection>(okno, "FbConnectionOBJ");
+            string lancuch = polaczenie.ConnectionString;
+            dane.Tables["Oddzialyfirmy"].Rows[0]["nazwafirmy"] = "Trans II";
+            dane.Tables["Adres"].Rows[0]["miasto"] = "Sopot";
+
+            // Połączenie się nie otwiera; potem adres usunięty w bazie w międzyczasie: oddział zapisany, adres nie, transakcja wycofana.
+            polaczenie.ConnectionString = lancuch + ".brak";
+            Assert.Single(Okna.Kliknij(okno, "btnOk", m => m.DialogResult = DialogResult.OK));
+            polaczenie.ConnectionString = lancuch;
+            Baza.Wartosc("delete from adres where adresid = 10");
+            Assert.Single(Okna.Kliknij(okno, "btnOk", m => m.DialogResult = DialogResult.OK));
+            Assert.True(okno.Visible);
+            Assert.NotEqual(DialogResult.OK, okno.DialogResult);
+            Assert.Equal("Trans", Baza.Wartosc("select nazwafirmy from oddzialyfirmy where oddzialid = 1"));
+
+            Baza.Adres(10, null, 1, "Gdańsk");
+            Okna.Kliknij(okno, "btnOk");
+
+            Assert.False(okno.Visible);
+            Assert.Equal("Trans II", Baza.Wartosc("select nazwafirmy from oddzialyfirmy where oddzialid = 1"));
+            Assert.Equal("Sopot", Baza.Wartosc("select miasto from adres where adresid = 10"));
         }
 
         [Fact]

@@ -25,16 +25,18 @@ namespace ProgramKierowcyTirFB.Tests
         }
 
         [Fact]
-        public void Connection_podaje_sciezke_z_config_ini_a_bez_pliku_pusty_tekst()
+        public void Connection_podaje_sciezke_uzytkownika_i_haslo_z_config_ini_a_bez_pliku_pusty_tekst()
         {
             string katalog = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            string sciezka = File.ReadAllLines(Path.Combine(katalog, "Sokaris/Kierowcy/config.ini"))[1].Substring("Path=".Length);
-
-            Assert.Equal("server=localhost; user=sysdba; Password=masterkey; Database=" + sciezka, Connection.getConnectionString());
-
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+            string inny = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Path.Combine(inny, "Sokaris/Kierowcy"));
+            File.WriteAllText(Path.Combine(inny, "Sokaris/Kierowcy/config.ini"), "[DB]\nPath=/tmp/a.fdb\nUser=jan\nPassword=tajne\n");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", inny);
             try
             {
+                Assert.Equal("server=localhost; user=jan; Password=tajne; Database=/tmp/a.fdb", Connection.getConnectionString());
+
+                Directory.Delete(inny, true);
                 Assert.Equal("", Connection.getConnectionString());
             }
             finally

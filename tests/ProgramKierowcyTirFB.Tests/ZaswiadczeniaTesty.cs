@@ -96,6 +96,7 @@ namespace ProgramKierowcyTirFB.Tests
 
             Okna.Wejdz(pierwszy);
             pierwszy.SelectedIndex = 1;
+            Assert.Equal(new[] { 2, 0 }, (int[])Okna.Wywolaj(okno, "CheckLanguage"));
             Okna.Wejdz(drugi);
             Assert.Equal(new[] { "polski", "niemiecki" }, drugi.Items.Cast<object>().Select(drugi.GetItemText));
         }
@@ -147,6 +148,28 @@ namespace ProgramKierowcyTirFB.Tests
             Assert.Contains("Numer prawa jazdy (Driving licence number): PJ123", podglad);
         }
 
+        [Fact]
+        public void Tekst_bez_tlumaczenia_nie_przesuwa_pozostalych_tekstow_wydruku()
+        {
+            Baza.Kierowca(1);
+            Baza.Wartosc("delete from tlumaczenia where idtlumaczenie = 4");
+            try
+            {
+                Otworz();
+                string jedenJezyk = Wydruk(Zapisz());
+                Otworz();
+                Okna.Wejdz(Pole<ComboBox>("cmbJDrugi"));
+                string dwaJezyki = Wydruk(Zapisz());
+
+                Assert.Contains("Nazwa przedsiębiorstwa : Trans", jedenJezyk);
+                Assert.Contains("Nazwa przedsiębiorstwa (Name of the undertaking): Trans", dwaJezyki);
+            }
+            finally
+            {
+                Baza.Wartosc("insert into tlumaczenia values (4, 2, 1, 'Wypełnia przedsiębiorstwo')");
+            }
+        }
+
         [Theory]
         [InlineData("PJ1", "DO1", "PA1", "12", "Numer prawa jazdy : PJ1", "Długa 5/12,")]
         [InlineData(null, "DO1", "PA1", null, "Numer dowodu osobistego : DO1", "Długa 5,")]
@@ -178,6 +201,23 @@ namespace ProgramKierowcyTirFB.Tests
             Assert.Equal(0, id);
             Assert.Equal("Numer zaświadczenia musi być liczbą całkowitą !", komunikat);
             Assert.Equal(0L, Baza.Wartosc("select count(*) from wydanezaswiadczenia"));
+        }
+
+        [Fact]
+        public void Zapis_odrzucony_przez_baze_daje_komunikat_i_brak_wiersza()
+        {
+            Baza.Kierowca(1);
+            Otworz();
+            // Identyfikator, który da generator, jest już zajęty.
+            Baza.Wartosc("insert into wydanezaswiadczenia (wydanezaswiadczenieid) values (gen_id(wydanezaswiadczenia_gen, 0) + 1)");
+            string komunikat = null;
+            int id = -1;
+
+            Okna.Obsluz(() => id = (int)Okna.Wywolaj(okno, "DaneDlaNowegoZaswiadczenia"), m => { komunikat = Okna.Komunikat(m); m.DialogResult = DialogResult.OK; });
+
+            Assert.Equal(0, id);
+            Assert.StartsWith("Zaświadczenie nie zostało zapisane.", komunikat);
+            Assert.Equal(0L, Baza.Wartosc("select count(*) from wydanezaswiadczenia where kierowcaid = 1"));
         }
     }
 }
