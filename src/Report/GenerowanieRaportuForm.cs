@@ -603,8 +603,8 @@ namespace ProgramKierowcyTirFB.Report
 
     /// <summary>
     /// Returns {first, second} language ids. If the second language was never chosen, or the first
-    /// box was entered since, CMJezyk2 is null and the NullReferenceException gives {first, 0}. If the first is unset too, the last
-    /// stored first id is used, which starts as 0.
+    /// box was entered since, CMJezyk2 is null and the NullReferenceException gives {first, 0}. If
+    /// the first is unset too, the last stored first id is used, which starts as 0.
     /// </summary>
     private Int32[] CheckLanguage()
     {
