@@ -16,13 +16,13 @@ namespace ProgramKierowcyTirFB
         {
             FbCommand cmdObj = new FbCommand(selectQuery, connectionObj);
             FbDataAdapter dataAdapterObj = new FbDataAdapter(cmdObj);
-            FbCommandBuilder cmdBilderObj = new FbCommandBuilder(dataAdapterObj);
+            FbCommandBuilder cmdBuilderObj = new FbCommandBuilder(dataAdapterObj);
             // The builder derives these commands from the SELECT's metadata, so the query must
             // read one table with a primary key or unique column. Otherwise these calls throw
             // here, when the adapter is built, not later on save.
-            dataAdapterObj.InsertCommand = cmdBilderObj.GetInsertCommand();
-            dataAdapterObj.UpdateCommand = cmdBilderObj.GetUpdateCommand();
-            dataAdapterObj.DeleteCommand = cmdBilderObj.GetDeleteCommand();
+            dataAdapterObj.InsertCommand = cmdBuilderObj.GetInsertCommand();
+            dataAdapterObj.UpdateCommand = cmdBuilderObj.GetUpdateCommand();
+            dataAdapterObj.DeleteCommand = cmdBuilderObj.GetDeleteCommand();
             return dataAdapterObj;
         }
 
@@ -32,10 +32,10 @@ namespace ProgramKierowcyTirFB
             // single-table requirement as the query overload.
             FbCommand cmdObj = fbCommand;
             FbDataAdapter dataAdapterObj = new FbDataAdapter(cmdObj);
-            FbCommandBuilder cmdBilderObj = new FbCommandBuilder(dataAdapterObj);
-            dataAdapterObj.InsertCommand = cmdBilderObj.GetInsertCommand();
-            dataAdapterObj.UpdateCommand = cmdBilderObj.GetUpdateCommand();
-            dataAdapterObj.DeleteCommand = cmdBilderObj.GetDeleteCommand();
+            FbCommandBuilder cmdBuilderObj = new FbCommandBuilder(dataAdapterObj);
+            dataAdapterObj.InsertCommand = cmdBuilderObj.GetInsertCommand();
+            dataAdapterObj.UpdateCommand = cmdBuilderObj.GetUpdateCommand();
+            dataAdapterObj.DeleteCommand = cmdBuilderObj.GetDeleteCommand();
             return dataAdapterObj;
         }
 
@@ -43,7 +43,7 @@ namespace ProgramKierowcyTirFB
         {
             FbCommand cmdObj = new FbCommand(selectQuery, connectionObj);
             FbDataAdapter dataAdapterObj = new FbDataAdapter(cmdObj);
-            FbCommandBuilder cmdBilderObj = new FbCommandBuilder(dataAdapterObj);
+            FbCommandBuilder cmdBuilderObj = new FbCommandBuilder(dataAdapterObj);
             return dataAdapterObj;
         }
 
@@ -51,7 +51,7 @@ namespace ProgramKierowcyTirFB
         {
             FbCommand cmdObj = fbCommand;
             FbDataAdapter dataAdapterObj = new FbDataAdapter(cmdObj);
-            FbCommandBuilder cmdBilderObj = new FbCommandBuilder(dataAdapterObj);
+            FbCommandBuilder cmdBuilderObj = new FbCommandBuilder(dataAdapterObj);
             return dataAdapterObj;
         }
     }

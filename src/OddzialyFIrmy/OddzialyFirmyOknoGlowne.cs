@@ -291,7 +291,7 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
             DataSetOBJ.Tables["Oddzialyfirmy"].Columns["oddzialid"].AutoIncrementStep = 1L;
 
             //Ustawienie relacji pomiędzy Oddzialyfirmy a Adres
-            this.DataRelationObj = new DataRelation("RelacjaOddzialAdres", this.DataSetOBJ.Tables["OddzialyFirmy"].Columns["oddzialid"], this.DataSetOBJ.Tables["Adres"].Columns["oddzialid"], createConstraints: false);
+            this.DataRelationObj = new DataRelation("RelacjaOddzialAdres", this.DataSetOBJ.Tables["Oddzialyfirmy"].Columns["oddzialid"], this.DataSetOBJ.Tables["Adres"].Columns["oddzialid"], createConstraints: false);
             DataSetOBJ.Relations.Add(DataRelationObj);
 
 
@@ -338,68 +338,68 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
             if (dodajOdzialf.DialogResult == DialogResult.OK)
             {
                 // Otwórz Wiersz oodziały firmy i dodaj nowe wartości...
-                DataRow orderDetailsRowOBJ = this.DataSetOBJ.Tables["Oddzialyfirmy"].NewRow();
+                DataRow oddzialRowOBJ = this.DataSetOBJ.Tables["Oddzialyfirmy"].NewRow();
                 // The key comes from the database generator, not from the column's AutoIncrement,
                 // so a new branch row already holds the id it will have after insert and its
                 // address row can point at it before anything is saved. Each call advances the
                 // generator even if the user later cancels.
-                orderDetailsRowOBJ["oddzialid"] = OdczytWartosciGeneratora("ODDZIALYFIRMY_GEN");
-                orderDetailsRowOBJ["nazwafirmy"] = dodajOdzialf.NazwaFirmy;
-                orderDetailsRowOBJ["nipfirmy"] = dodajOdzialf.NipFirmy;
+                oddzialRowOBJ["oddzialid"] = OdczytWartosciGeneratora("ODDZIALYFIRMY_GEN");
+                oddzialRowOBJ["nazwafirmy"] = dodajOdzialf.NazwaFirmy;
+                oddzialRowOBJ["nipfirmy"] = dodajOdzialf.NipFirmy;
 
                 // An empty phone is stored as null, not as an empty string; fax and email get no
                 // such treatment and keep whatever text the dialog returns.
                 if (dodajOdzialf.Telefon != "")
                 {
-                    orderDetailsRowOBJ["telefon"] = dodajOdzialf.Telefon;
+                    oddzialRowOBJ["telefon"] = dodajOdzialf.Telefon;
                 }
                 else
                 {
-                    orderDetailsRowOBJ["telefon"] = DBNull.Value;
+                    oddzialRowOBJ["telefon"] = DBNull.Value;
                 }
 
                 if (dodajOdzialf.TelKomorkowy != "")
                 {
-                    orderDetailsRowOBJ["telefongsm"] = dodajOdzialf.TelKomorkowy;
+                    oddzialRowOBJ["telefongsm"] = dodajOdzialf.TelKomorkowy;
                 }
                 else
                 {
-                    orderDetailsRowOBJ["telefongsm"] = DBNull.Value;
+                    oddzialRowOBJ["telefongsm"] = DBNull.Value;
                 }
 
-                orderDetailsRowOBJ["imieosobyupowaznionej"] = dodajOdzialf.ImieOsobyUpowaznionej;
-                orderDetailsRowOBJ["nazwiskoosobyupowaznionej"] = dodajOdzialf.NazwiskoOsobyUpowaznionej;
-                orderDetailsRowOBJ["stanowiskowfirmie"] = dodajOdzialf.StanowiskoWFirmie;
-                orderDetailsRowOBJ["fax"] = dodajOdzialf.Fax;
-                orderDetailsRowOBJ["email"] = dodajOdzialf.Email;
-                orderDetailsRowOBJ["widocznosc"] = 1;
+                oddzialRowOBJ["imieosobyupowaznionej"] = dodajOdzialf.ImieOsobyUpowaznionej;
+                oddzialRowOBJ["nazwiskoosobyupowaznionej"] = dodajOdzialf.NazwiskoOsobyUpowaznionej;
+                oddzialRowOBJ["stanowiskowfirmie"] = dodajOdzialf.StanowiskoWFirmie;
+                oddzialRowOBJ["fax"] = dodajOdzialf.Fax;
+                oddzialRowOBJ["email"] = dodajOdzialf.Email;
+                oddzialRowOBJ["widocznosc"] = 1;
                 
-                this.DataSetOBJ.Tables["Oddzialyfirmy"].Rows.Add(orderDetailsRowOBJ);
+                this.DataSetOBJ.Tables["Oddzialyfirmy"].Rows.Add(oddzialRowOBJ);
 
 
 
                 // Otwórz wiersz adres i dodaj nowe wartości...
-                DataRow orderDetailsRowOBJ2 = this.DataSetOBJ.Tables["Adres"].NewRow();
+                DataRow adresRowOBJ = this.DataSetOBJ.Tables["Adres"].NewRow();
                 // Links the address to the branch through the id taken from the generator just
                 // above; this works only because that id is already final.
-                orderDetailsRowOBJ2["oddzialid"] = orderDetailsRowOBJ["oddzialid"];
-                orderDetailsRowOBJ2["ulica"] = dodajOdzialf.UlicaAdres;
-                orderDetailsRowOBJ2["numerdomu"] = dodajOdzialf.NumerDomuAdres;
-                orderDetailsRowOBJ2["numermieszkania"] = dodajOdzialf.NumerMieszkaniaAdres;
-                orderDetailsRowOBJ2["miasto"] = dodajOdzialf.MiastoAdres;
-                orderDetailsRowOBJ2["panstwo"] = dodajOdzialf.PanstwoAdres;
-                orderDetailsRowOBJ2["widocznosc"] = 1;
+                adresRowOBJ["oddzialid"] = oddzialRowOBJ["oddzialid"];
+                adresRowOBJ["ulica"] = dodajOdzialf.UlicaAdres;
+                adresRowOBJ["numerdomu"] = dodajOdzialf.NumerDomuAdres;
+                adresRowOBJ["numermieszkania"] = dodajOdzialf.NumerMieszkaniaAdres;
+                adresRowOBJ["miasto"] = dodajOdzialf.MiastoAdres;
+                adresRowOBJ["panstwo"] = dodajOdzialf.PanstwoAdres;
+                adresRowOBJ["widocznosc"] = 1;
 
                 // Kod pocztowy jeżeli jest...
                 try
                 {
-                    orderDetailsRowOBJ2["kodpocztowy"] = dodajOdzialf.KodPocztowyAdres;
+                    adresRowOBJ["kodpocztowy"] = dodajOdzialf.KodPocztowyAdres;
                 }
                 catch (Exception)
                 {
-                    orderDetailsRowOBJ2["kodpocztowy"] = DBNull.Value;
+                    adresRowOBJ["kodpocztowy"] = DBNull.Value;
                 }
-                this.DataSetOBJ.Tables["Adres"].Rows.Add(orderDetailsRowOBJ2);
+                this.DataSetOBJ.Tables["Adres"].Rows.Add(adresRowOBJ);
             }
         }
 
@@ -516,11 +516,11 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
         int OdczytWartosciGeneratora(string NazwaGeneratora)
         {
             // Tworzenie obiektu FbCommand
-            FbCommand FbCommanGenOBJ = new FbCommand("SELECT GEN_ID (" + NazwaGeneratora + ", 1) FROM RDB$DATABASE;", FbConnectionOBJ);
+            FbCommand FbCommandGenOBJ = new FbCommand("SELECT GEN_ID (" + NazwaGeneratora + ", 1) FROM RDB$DATABASE;", FbConnectionOBJ);
 
             // Otwarcie połączenia
             FbConnectionOBJ.Open();
-            object generatorValue = FbCommanGenOBJ.ExecuteScalar();
+            object generatorValue = FbCommandGenOBJ.ExecuteScalar();
             FbConnectionOBJ.Close();
 
             return Convert.ToInt32(generatorValue);
@@ -533,9 +533,9 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
         int CountInvisibleRowsInDGV()
         {
             int countedDataGridInvisibleRows = 0;
-            foreach (DataGridViewRow rowComin in this.dgvOddzialy.Rows)
+            foreach (DataGridViewRow wierszDGV in this.dgvOddzialy.Rows)
             {
-                if (rowComin.Visible == false)
+                if (wierszDGV.Visible == false)
                 {
                     countedDataGridInvisibleRows = countedDataGridInvisibleRows + 1;
                 }
@@ -565,7 +565,7 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
                 edycjaOddzialuOBJ.Telefon = rowfromDV["telefon"].ToString();
                 edycjaOddzialuOBJ.TelKomorkowy = rowfromDV["telefongsm"].ToString();
                 edycjaOddzialuOBJ.Fax = rowfromDV["fax"].ToString();
-                edycjaOddzialuOBJ.Emial = rowfromDV["email"].ToString();
+                edycjaOddzialuOBJ.Email = rowfromDV["email"].ToString();
 
                 // Direct cast; it expects the id column to hold an Int32.
                 edycjaOddzialuOBJ.IDOddzialu = (int)rowfromDV["oddzialid"];
@@ -603,7 +603,7 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
                     }
 
                     rowfromDV["fax"] = edycjaOddzialuOBJ.Fax;
-                    rowfromDV["email"] = edycjaOddzialuOBJ.Emial;
+                    rowfromDV["email"] = edycjaOddzialuOBJ.Email;
                 }
                 
             }

@@ -27,12 +27,12 @@ namespace ProgramKierowcyTirFB.Report
         /// <summary>
         /// Read once per instance, so changes to config.ini take effect only for new instances.
         /// </summary>
-        private string connectingString = Connection.getConnectionString();
+        private string connectionString = Connection.getConnectionString();
 
         public GenerowanieRaportu()
         {
             ds = new DataSet();
-            fbConnection = new FbConnection(connectingString);
+            fbConnection = new FbConnection(connectionString);
             daConstr = new DataAdapterConstr();
         }
 
@@ -65,7 +65,7 @@ namespace ProgramKierowcyTirFB.Report
             FbDataAdapter fbdaAdres, fbdaJezyki, fbdaSzablon;
             // Chooses between a plain house number and a "house/flat" form depending on whether
             // the address has a flat number.
-            if (NumerAdres(ds))
+            if (BrakNumeruMieszkania(ds))
             {
                 fbdaAdres = daConstr.DataAdapterObjConstructSelectOnly("select a.numerdomu as NumerAdres, a.ulica, a.miasto, a.kodpocztowy, a.panstwo from adres a where a.adresid = @adresid", fbConnection);
                 fbdaAdres.SelectCommand.Parameters.Add("@adresid", ds.Tables["wydanezaswiadczenie"].Rows[0]["adresid"]);
@@ -105,7 +105,7 @@ namespace ProgramKierowcyTirFB.Report
             }
 
 
-            // Built with DataDataAdapterObjConstruct rather than the select-only variant, like the
+            // Built with DataAdapterObjConstruct rather than the select-only variant, like the
             // certificate query.
             fbdaSzablon = daConstr.DataAdapterObjConstruct("select * from szablony where idszablon = @idszablon", fbConnection);
             fbdaSzablon.SelectCommand.Parameters.Add("@idszablon", ds.Tables["wydanezaswiadczenie"].Rows[0]["idszablon"]);
@@ -114,13 +114,13 @@ namespace ProgramKierowcyTirFB.Report
             return ds;
         }
 
-        public void GenerujReport(int IDZaświadczennia, int[] idJezykow, bool PokazRaport)
+        public void GenerujReport(int IDZaświadczenia, int[] idJezykow, bool PokazRaport)
         {
             DataSet dataSet = new DataSet();
             int[] idJez = new int[2];
             idJez = idJezykow;
 
-            dataSet = PobieranieDanychDlaReportu(IDZaświadczennia, idJez);
+            dataSet = PobieranieDanychDlaReportu(IDZaświadczenia, idJez);
 
             report = new FastReport.Report();
             // The template is stored as a serialized FastReport file in the szablon column; a null
@@ -271,7 +271,7 @@ namespace ProgramKierowcyTirFB.Report
         /// Returns true when the address has no flat number, meaning the house number is printed
         /// alone.
         /// </summary>
-        private bool NumerAdres(DataSet DS)
+        private bool BrakNumeruMieszkania(DataSet DS)
         {
             DataSet dataSet = DS;
 

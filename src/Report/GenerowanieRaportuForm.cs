@@ -29,12 +29,12 @@ namespace ProgramKierowcyTirFB.Report
     private CurrencyManager CMJezyk1;
     private CurrencyManager CMJezyk2;
 
-    private int aktulanyRok;
-    private int numerZaswiadczennia;
+    private int aktualnyRok;
+    private int numerZaswiadczenia;
     private int IDjezykaPierwszego;
     private int IDjezykaDrugiego;
 
-    private string connectingString = Connection.getConnectionString();
+    private string connectionString = Connection.getConnectionString();
 
     #endregion
 
@@ -44,7 +44,7 @@ namespace ProgramKierowcyTirFB.Report
     {
       InitializeComponent();
 
-      fbConnection = new FbConnection(connectingString);
+      fbConnection = new FbConnection(connectionString);
 
       ds = new DataSet();
 
@@ -56,11 +56,11 @@ namespace ProgramKierowcyTirFB.Report
 
       BSAdres = new BindingSource();
 
-      aktulanyRok = AktualnyRok();
+      aktualnyRok = AktualnyRok();
 
       // The number is computed once, when the form opens. The save path works it out again unless
       // the user types a number, so the saved number can differ from the one shown here.
-      numerZaswiadczennia = KolejnyNumerZaswiadczenie();
+      numerZaswiadczenia = KolejnyNumerZaswiadczenie();
     }
     #endregion
 
@@ -71,7 +71,7 @@ namespace ProgramKierowcyTirFB.Report
     /// </summary>
     private void GenerowanieRaportuForm_Load(object sender, EventArgs e)
     {
-      ds = PobraneDanychZBazy();
+      ds = PobranieDanychZBazy();
 
       // This is the same BindingContext and table that the combo box binds to, so Current follows
       // the driver picked in cmbKierowca. DaneDlaNowegoZaswiadczenia relies on that.
@@ -118,7 +118,7 @@ namespace ProgramKierowcyTirFB.Report
 
       cmbJPierwszy.DisplayMember = "jezyk";
 
-      lblRok.Text = aktulanyRok.ToString();
+      lblRok.Text = aktualnyRok.ToString();
 
       DateTime dt = new DateTime();
 
@@ -132,7 +132,7 @@ namespace ProgramKierowcyTirFB.Report
 
       dtpDataWydania.Value = dt;
 
-      txtNumerZaswiadczenia.Text = numerZaswiadczennia.ToString();
+      txtNumerZaswiadczenia.Text = numerZaswiadczenia.ToString();
     }
 
 
@@ -197,7 +197,7 @@ namespace ProgramKierowcyTirFB.Report
     /// <summary>
     /// Pobranie danych z bazy danych dla zaświadczenia.
     /// </summary>
-    private DataSet PobraneDanychZBazy()
+    private DataSet PobranieDanychZBazy()
     {
       DataAdapterConstr DAC = new DataAdapterConstr();
 
@@ -554,7 +554,7 @@ namespace ProgramKierowcyTirFB.Report
     /// <summary>
     /// Wybranie Jezyka Drugiego ze Slowniak Jezykow wykluczajac z wyboru id Jezyka Pierwszego.
     /// </summary>
-    private Int32 SlownkJezykowDrugi()
+    private Int32 SlownikJezykowDrugi()
     {
 
       // The old copy is removed first so that Fill builds the list afresh. Otherwise rows from the
@@ -665,7 +665,7 @@ namespace ProgramKierowcyTirFB.Report
     {
       // The second list is rebuilt on every entry so that it always excludes the current first
       // language.
-      SlownkJezykowDrugi();
+      SlownikJezykowDrugi();
 
       BindJezykiToCMBJ2();
     }
