@@ -24,9 +24,7 @@ namespace ProgramKierowcyTirFB
 
                 // The database path is appended unquoted, so a path containing a semicolon would
                 // split the connection string.
-                string connectionString = "server=localhost; user=" + użytkownik + "; Password=" + hasło + "; Database=" + ścieżkaBazy;
-
-                return connectionString; 
+                return "server=localhost; user=" + użytkownik + "; Password=" + hasło + "; Database=" + ścieżkaBazy;
             }
             else return "";
         }

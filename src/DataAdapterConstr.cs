@@ -30,8 +30,7 @@ namespace ProgramKierowcyTirFB
         {
             // The caller's command is used as is, so its text and connection carry the same
             // single-table requirement as the query overload.
-            FbCommand cmdObj = fbCommand;
-            FbDataAdapter dataAdapterObj = new FbDataAdapter(cmdObj);
+            FbDataAdapter dataAdapterObj = new FbDataAdapter(fbCommand);
             FbCommandBuilder cmdBuilderObj = new FbCommandBuilder(dataAdapterObj);
             dataAdapterObj.InsertCommand = cmdBuilderObj.GetInsertCommand();
             dataAdapterObj.UpdateCommand = cmdBuilderObj.GetUpdateCommand();
@@ -49,8 +48,7 @@ namespace ProgramKierowcyTirFB
 
         public FbDataAdapter DataAdapterObjConstructSelectOnly(FbCommand fbCommand)
         {
-            FbCommand cmdObj = fbCommand;
-            FbDataAdapter dataAdapterObj = new FbDataAdapter(cmdObj);
+            FbDataAdapter dataAdapterObj = new FbDataAdapter(fbCommand);
             FbCommandBuilder cmdBuilderObj = new FbCommandBuilder(dataAdapterObj);
             return dataAdapterObj;
         }

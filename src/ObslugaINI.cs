@@ -48,7 +48,7 @@ namespace ProgramKierowcyTirFB
             System.Text.StringBuilder temp = new System.Text.StringBuilder(255);
             // A missing file, section or key yields the empty default, so callers cannot tell an
             // absent key from an empty value.
-            int i = GetPrivateProfileString(Section, Key, "", temp, 255, this.path);
+            GetPrivateProfileString(Section, Key, "", temp, 255, this.path);
             return temp.ToString();
 
         }

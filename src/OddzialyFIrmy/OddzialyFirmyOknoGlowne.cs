@@ -245,7 +245,6 @@ namespace ProgramKierowcyTirFB.OddzialyFIrmy
             FbCommand fbCommandSelectOBJ = new FbCommand(selectQuery, connectionObj);
             FbDataAdapter fbDataAdapterOBJ = new FbDataAdapter(fbCommandSelectOBJ);
 
-            fbDataAdapterOBJ.SelectCommand = fbCommandSelectOBJ;
             FbCommandBuilder fbCommandBuilderOBJ = new FbCommandBuilder(fbDataAdapterOBJ);
             fbDataAdapterOBJ.InsertCommand = fbCommandBuilderOBJ.GetInsertCommand();
             fbDataAdapterOBJ.UpdateCommand = fbCommandBuilderOBJ.GetUpdateCommand();

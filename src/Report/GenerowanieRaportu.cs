@@ -36,11 +36,9 @@ namespace ProgramKierowcyTirFB.Report
             daConstr = new DataAdapterConstr();
         }
 
-        public DataSet PobieranieDanychDlaReportu(int IDRekordu, int[] IDJezyki)
+        public DataSet PobieranieDanychDlaReportu(int IDRekordu, int[] idJezykow)
         {
             DataSet ds = new DataSet();//zbiór
-            int[] idJezykow = new int[2];
-            idJezykow = IDJezyki;
 
             //dane do wydruku
             fbda = daConstr.DataAdapterObjConstruct("select * from wydanezaswiadczenia where wydanezaswiadczenieid = @1", fbConnection);
@@ -116,11 +114,7 @@ namespace ProgramKierowcyTirFB.Report
 
         public void GenerujReport(int IDZaświadczenia, int[] idJezykow, bool PokazRaport)
         {
-            DataSet dataSet = new DataSet();
-            int[] idJez = new int[2];
-            idJez = idJezykow;
-
-            dataSet = PobieranieDanychDlaReportu(IDZaświadczenia, idJez);
+            DataSet dataSet = PobieranieDanychDlaReportu(IDZaświadczenia, idJezykow);
 
             report = new FastReport.Report();
             // The template is stored as a serialized FastReport file in the szablon column; a null
@@ -129,10 +123,9 @@ namespace ProgramKierowcyTirFB.Report
             report.Load(strumień);
 
             report.RegisterData(dataSet, "ds");
-            DataBand db = new DataBand();
             // The template must contain a DataBand named data1, otherwise db is null and the next
             // line throws.
-            db = report.FindObject("data1") as DataBand;
+            DataBand db = report.FindObject("data1") as DataBand;
             db.DataSource = report.GetDataSource("ds");
 
 
@@ -154,11 +147,8 @@ namespace ProgramKierowcyTirFB.Report
                 report.ShowPrepared();
         }
 
-        private void SetParameterToReport(FastReport.Report raport, DataSet DS)
+        private void SetParameterToReport(FastReport.Report reportForm, DataSet dataSet)
         {
-            DataSet dataSet = DS;
-            FastReport.Report reportForm = raport;
-
             // Texts are addressed by row position in the idtekst order; adding or removing a base
             // text shifts every index below. Rows 12 to 14 are reserved for the identity document
             // label.
@@ -246,18 +236,13 @@ namespace ProgramKierowcyTirFB.Report
                 }
             }
         }
-        private void AddParameterToReportSecondLanguage(FastReport.Report ReportForm, string ParamName, DataSet dataSet, int RowNr)
+        private void AddParameterToReportSecondLanguage(FastReport.Report reportForm, string paramName, DataSet dataSet, int rowNr)
         {
-            DataSet dataSet1 = dataSet;
-            string paramName = ParamName;
-            FastReport.Report reportForm = ReportForm;
-            int rowNr = RowNr;
-
             // The jezyk2 column exists only when the two-language query was used, so its presence
             // marks two-language mode.
-            if (dataSet1.Tables["jezyki"].Columns.Contains("jezyk2"))
+            if (dataSet.Tables["jezyki"].Columns.Contains("jezyk2"))
             {
-                reportForm.SetParameterValue(paramName, "(" + dataSet1.Tables["jezyki"].Rows[rowNr]["jezyk2"].ToString() + ")");
+                reportForm.SetParameterValue(paramName, "(" + dataSet.Tables["jezyki"].Rows[rowNr]["jezyk2"].ToString() + ")");
             }
             else
             {
@@ -271,10 +256,8 @@ namespace ProgramKierowcyTirFB.Report
         /// Returns true when the address has no flat number, meaning the house number is printed
         /// alone.
         /// </summary>
-        private bool BrakNumeruMieszkania(DataSet DS)
+        private bool BrakNumeruMieszkania(DataSet dataSet)
         {
-            DataSet dataSet = DS;
-
             FbCommand komenda = new FbCommand("select a.numermieszkania from adres a where a.adresid = @p1", fbConnection);
             FbParameter p1 = new FbParameter("@p1", dataSet.Tables["wydanezaswiadczenie"].Rows[0]["adresid"]);
             komenda.Parameters.Add(p1);

@@ -120,15 +120,13 @@ namespace ProgramKierowcyTirFB.Report
 
       lblRok.Text = aktualnyRok.ToString();
 
-      DateTime dt = new DateTime();
-
-      dt = DateTime.Now.Date;
+      DateTime dt = DateTime.Now.Date;
 
       dtpPoczatekNiedyspozycji.Value = dt;
 
       // The default period runs from today to 14 days later, e.g. 1 March to 15 March, both at
       // midnight.
-      dtpKoniecNiedyspozycji.Value = dt.Date.AddDays(14);
+      dtpKoniecNiedyspozycji.Value = dt.AddDays(14);
 
       dtpDataWydania.Value = dt;
 
@@ -203,7 +201,7 @@ namespace ProgramKierowcyTirFB.Report
 
       DataSet ds = new DataSet();
 
-      FbDataAdapter fbDa = new FbDataAdapter();
+      FbDataAdapter fbDa;
 
       #region Wykonanie Adapterów
 
@@ -278,9 +276,7 @@ namespace ProgramKierowcyTirFB.Report
     /// </summary>
     private int AktualnyRok()
     {
-      int _aktulanyRok = DateTime.Today.Year;
-
-      return _aktulanyRok;
+      return DateTime.Today.Year;
     }
 
     #endregion
@@ -342,11 +338,9 @@ namespace ProgramKierowcyTirFB.Report
       // The id is set explicitly on the row so it can be returned to the caller.
       Int32 id = OdczytWartosciGeneratora("WYDANEZASWIADCZENIA_GEN");
 
-      FbDataAdapter fbDa = new FbDataAdapter();
-
       // The whole table is filled only to get a schema-matching row and an adapter whose
       // InsertCommand is built from this select.
-      fbDa = DAC.DataAdapterObjConstruct("select * from wydanezaswiadczenia", fbConnection);
+      FbDataAdapter fbDa = DAC.DataAdapterObjConstruct("select * from wydanezaswiadczenia", fbConnection);
 
       fbDa.Fill(ds, "wydanezaswiadczenia");
 
@@ -543,9 +537,7 @@ namespace ProgramKierowcyTirFB.Report
 
       fbConnection.Close();
 
-      Int32 _wynik = Convert.ToInt32(wynik);
-
-      return _wynik;
+      return Convert.ToInt32(wynik);
     }
     #endregion
 

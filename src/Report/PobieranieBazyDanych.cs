@@ -23,28 +23,28 @@ namespace ProgramKierowcyTirFB.Report
             // Each call builds a new data set, so repeated calls do not add duplicate tables or
             // relations.
             DS = new DataSet();
-            DataAdapterConstr dataAdapter = new DataAdapterConstr(); //constructor for dataAdapter
+            DataAdapterConstr dataAdapterConstr = new DataAdapterConstr(); //constructor for dataAdapter
 
             // Połączenie z bazą z uwzględnienim ścieżki
             FbConnection = new FbConnection();
             FbConnection.ConnectionString = strConnection;
 
             // Pobranie kierowców
-            FbdataAdapter = dataAdapter.DataAdapterObjConstruct("select * from kierowcy;", FbConnection);
+            FbdataAdapter = dataAdapterConstr.DataAdapterObjConstruct("select * from kierowcy;", FbConnection);
             // Fill opens the closed connection for this query and closes it again afterwards, so
             // each of the four loads uses its own open and close of the same connection.
             FbdataAdapter.Fill(DS, "kierowcy");
 
             // Pobranie oddziałów firmy
-            FbdataAdapter = dataAdapter.DataAdapterObjConstruct("select * from oddzialyfirmy;", FbConnection);
+            FbdataAdapter = dataAdapterConstr.DataAdapterObjConstruct("select * from oddzialyfirmy;", FbConnection);
             FbdataAdapter.Fill(DS, "oddzialyfirmy");
 
             // Pobranie adresu
-            FbdataAdapter = dataAdapter.DataAdapterObjConstruct("select * from adres;", FbConnection);
+            FbdataAdapter = dataAdapterConstr.DataAdapterObjConstruct("select * from adres;", FbConnection);
             FbdataAdapter.Fill(DS, "adres");
 
             // Pobranie powodów niedyspozycji
-            FbdataAdapter = dataAdapter.DataAdapterObjConstruct("select * from powodyniedyspozycji;", FbConnection);
+            FbdataAdapter = dataAdapterConstr.DataAdapterObjConstruct("select * from powodyniedyspozycji;", FbConnection);
             FbdataAdapter.Fill(DS, "powodyniedyspozycji");
 
             // Constructing the relation creates a unique constraint on kierowcy.kierowcaid and a
