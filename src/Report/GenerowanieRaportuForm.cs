@@ -309,7 +309,7 @@ namespace ProgramKierowcyTirFB.Report
 
     #endregion
 
-    #region Additity
+    #region Addition
 
 
     /// <summary>
@@ -662,7 +662,6 @@ namespace ProgramKierowcyTirFB.Report
       BindJezykiToCMBJ2();
     }
 
+    #endregion
   }
-
-  #endregion
 }
